@@ -1,6 +1,5 @@
 using RenneVik.CAP;
 using RenneVik.CBP.Service;
-using RenneVik.Abstractions;
 using RenneVik.CBP.Request;
 using RenneVik.CBP.Response;
 using RenneVik.Client;

@@ -16,7 +16,6 @@ using RenneVik.Client;
 using RenneVik.Request;
 using RenneVik.Response;
 using Furion.DependencyInjection;
-using Furion.RemoteRequest.Extensions;
 using Microsoft.AspNetCore.Http;
 using System.Net.Http;
 using System.Threading;
@@ -59,7 +58,7 @@ public class ShopFloorInformationClient : BaseClient<IShopFloorInformationServic
         // list, matching the service's return type.
         return GetAsync(
             service => service.PageAsync(request, cancellationToken),
-            baseUri => SendAsAsync<Response<IPagedList<ShopFloorInformationItemResponse>>>(HttpMethod.Post, "shopFloorInformation/page", body: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<Response<IPagedList<ShopFloorInformationItemResponse>>>(HttpMethod.Post, "shopFloorInformation/page", content: request, cancellationToken: cancellationToken)
         );
     }
 
@@ -76,7 +75,7 @@ public class ShopFloorInformationClient : BaseClient<IShopFloorInformationServic
         // body to the list route.
         return GetAsync(
             service => service.GetListAsync(request, cancellationToken),
-            baseUri => SendAsAsync<Response<IEnumerable<ShopFloorInformationItemResponse>>>(HttpMethod.Post, "shopFloorInformation/list", body: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<Response<IEnumerable<ShopFloorInformationItemResponse>>>(HttpMethod.Post, "shopFloorInformation/list", content: request, cancellationToken: cancellationToken)
         );
     }
     
@@ -113,7 +112,7 @@ public class ShopFloorInformationClient : BaseClient<IShopFloorInformationServic
         return SetAsync(
             service => service.SetAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("RenneVik.CBP.ShopFloorInformation:Set", request, callbackName: null, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "shopFloorInformation/set", body: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, "shopFloorInformation/set", content: request, cancellationToken: cancellationToken)
         );
     }
 
@@ -147,7 +146,7 @@ public class ShopFloorInformationClient : BaseClient<IShopFloorInformationServic
         return SetAsync(
             service => service.DeleteAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("RenneVik.CBP.ShopFloorInformation:Delete", request, callbackName: null, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Delete, "shopFloorInformation/delete", query: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, "shopFloorInformation/delete", query: request, cancellationToken: cancellationToken)
         );
     }
     #endregion

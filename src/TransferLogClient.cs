@@ -14,7 +14,6 @@ using RenneVik.Client;
 using RenneVik.Request;
 using RenneVik.Response;
 using Furion.DependencyInjection;
-using Furion.RemoteRequest.Extensions;
 using Microsoft.AspNetCore.Http;
 using System.Net.Http;
 using System.Threading;
@@ -56,7 +55,7 @@ public class TransferLogClient : BaseClient<ITransferLogService>, ITransferLogCl
         // a Response wrapping the paged item list.
         return GetAsync(
             service => service.PageAsync(request, cancellationToken),
-            baseUri => SendAsAsync<Response<IPagedList<TransferLogItemResponse>>>(HttpMethod.Post, "transferLog/page", body: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<Response<IPagedList<TransferLogItemResponse>>>(HttpMethod.Post, "transferLog/page", content: request, cancellationToken: cancellationToken)
         );
     }
 
@@ -73,7 +72,7 @@ public class TransferLogClient : BaseClient<ITransferLogService>, ITransferLogCl
         // sequence.
         return GetAsync(
             service => service.GetListAsync(request, cancellationToken),
-            baseUri => SendAsAsync<Response<IEnumerable<TransferLogItemResponse>>>(HttpMethod.Post, "transferLog/list", body: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<Response<IEnumerable<TransferLogItemResponse>>>(HttpMethod.Post, "transferLog/list", content: request, cancellationToken: cancellationToken)
         );
     }
     
@@ -137,7 +136,7 @@ public class TransferLogClient : BaseClient<ITransferLogService>, ITransferLogCl
         return SetAsync(
             service => service.DeleteAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("RenneVik.CBP.TransferLog:Delete", request, callbackName: null, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Delete, "transferLog/delete", query: request, cancellationToken: cancellationToken)
+            baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, "transferLog/delete", query: request, cancellationToken: cancellationToken)
         );
     }
     #endregion
