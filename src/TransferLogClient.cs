@@ -1,7 +1,7 @@
 /*
  * Builds transfer-log calls from delegates: each method passes the base class a lambda for the
  * local ITransferLogService and, where present, a lambda that sends the request to a transferLog
- * route. Sync and delete add a lambda that publishes the request under a RenneVik.CBP.TransferLog
+ * route. Set, sync and delete add a lambda that publishes the request under a RenneVik.CBP.TransferLog
  * topic. The base GetAsync or SetAsync picks which lambda runs and unwraps the Response. The same
  * request and cancellation token reach every lambda.
  */
@@ -102,9 +102,13 @@ public class TransferLogClient : BaseClient<ITransferLogService>, ITransferLogCl
     [DisplayName("设置TransferLog")]
     public virtual Task<bool> SetAsync(SetTransferLogRequest request, CancellationToken cancellationToken = default)
     {
-        // Completes at once with false and calls neither the service, the bus nor the HTTP API, so
-        // callers of this method always get false and no Set event is published.
-        return Task.FromResult(false);
+        // Three delegates are passed: the service call, a publish under the Set topic and a POST of
+        // the request body.
+        return SetAsync(
+            service => service.SetAsync(request, cancellationToken),
+            publisher => publisher.PublishAsync("RenneVik.CBP.TransferLog:Set", request, callbackName: null, cancellationToken),
+            baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, "transferLog/set", content: request, cancellationToken: cancellationToken)
+        );
     }
 
     /// <summary>
