@@ -44,12 +44,12 @@ public static class CbpServerApp
             var message = Camel(body);
             switch (name[(colon + 1)..])
             {
-                case "Set": return Save(table, message);
+                case "Set": return Save(table, body);
                 case "Sync":
                     foreach (var item in message["items"].AsArray()) Save(table, item.AsObject());
                     return Ok();
                 case "Delete": return Delete(table, message["id"].ToString());
-                case "ChangeStatus" or "OuterAudit": return SetStatus(table, message);
+                case "ChangeStatus" or "OuterAudit": return SetStatus(table, body);
                 default: return Fail($"unknown message {name}");
             }
         });
