@@ -11,17 +11,17 @@ using RenneVik.Startup;
 
 var builder = Host.CreateApplicationBuilder(args);
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
-builder.Configuration["RemoteServices:cbp"] ??= "http://127.0.0.1:5080";
+var cbp = builder.Configuration["RemoteServices:cbp"] ??= "http://127.0.0.1:5080";
 var cap = builder.Configuration.GetConnectionString("Cap");
 builder.Services.AddCbpClients();
 if (cap != null)
-    builder.Services.AddCap(options => { options.UsePostgreSql(cap); options.UseCbpBroker(builder.Configuration["RemoteServices:cbp"]); });
+    builder.Services.AddCap(options => { options.UsePostgreSql(cap); options.UseCbpBroker(cbp); });
 using var host = builder.Build();
 // CAP creates its tables as it starts: publish only after that
 if (cap != null) await host.Services.GetRequiredService<IBootstrapper>().BootstrapAsync();
 
 var orders = host.Services.GetRequiredService<IOrdersClient>();
-Console.WriteLine($"writes go by {(cap != null ? "the event bus" : "HTTP")} to {builder.Configuration["RemoteServices:cbp"]}");
+Console.WriteLine($"writes go by {(cap != null ? "the event bus" : "HTTP")} to {cbp}");
 Console.WriteLine($"set 1: {await orders.SetAsync(new() { Id = 1 })}, set 2: {await orders.SetAsync(new() { Id = 2 })}");
 if (cap != null)
 {
